@@ -1,0 +1,102 @@
+using UnityEngine;
+
+public class SaveAndLoad : MonoBehaviour {
+	
+	public PlayMakerFSM fsm;
+	public static int setoTotalCopy;
+
+	public void DataSave(){
+		Stc.lastText = Stc.nowText;
+		Stc.lastGobi = Stc.gobi1;
+		//新規
+		setoTotalCopy = Stc.setoTotal;
+		Stc.setoTotal += Stc.setoPlus;
+		Stc.setoTotal = Mathf.Clamp(Stc.setoTotal,Stc.setoTotalFloor,Stc.setoTotalCeil);
+		//以上
+
+		Stc.onePlayFlag = true;
+
+		MakeScoreRanking();
+		fsm.FsmVariables.GetFsmInt("sqPlayKey").Value = 5;
+	}
+	/// <summary>
+	/// This keeps four entries ordered by score in scoAryC, with index 0 highest. Each topic
+	/// appears at most once. A new or improved entry goes into slot 3 and bubbles upward.
+	/// </summary>
+	private void MakeScoreRanking (){
+		string str = Stc.nowTextGobi + "話";	//ロード読込と同じ処理
+		int num2 = Stc.seizonritsu;
+		int num1 = Stc.nowScore;
+		bool kizonFlag = false;
+		//0が最大
+		if(Stc.scoAryA[0] == str){
+			if(Stc.scoAryC[0] < num1){
+				Stc.scoAryA[0] = Stc.scoAryA[1];
+				Stc.scoAryB[0] = Stc.scoAryB[1];
+				Stc.scoAryC[0] = Stc.scoAryC[1];
+				Stc.scoAryA[1] = Stc.scoAryA[2];
+				Stc.scoAryB[1] = Stc.scoAryB[2];
+				Stc.scoAryC[1] = Stc.scoAryC[2];
+				Stc.scoAryA[2] = Stc.scoAryA[3];
+				Stc.scoAryB[2] = Stc.scoAryB[3];
+				Stc.scoAryC[2] = Stc.scoAryC[3];
+				Stc.scoAryA[3] = str;
+				Stc.scoAryB[3] = num2;
+				Stc.scoAryC[3] = num1;
+			} else {
+				kizonFlag = true;
+			}
+		} else if(Stc.scoAryA[1] == str){
+			if(Stc.scoAryC[1] < num1){
+				Stc.scoAryA[1] = Stc.scoAryA[2];
+				Stc.scoAryB[1] = Stc.scoAryB[2];
+				Stc.scoAryC[1] = Stc.scoAryC[2];
+				Stc.scoAryA[2] = Stc.scoAryA[3];
+				Stc.scoAryB[2] = Stc.scoAryB[3];
+				Stc.scoAryC[2] = Stc.scoAryC[3];
+				Stc.scoAryA[3] = str;
+				Stc.scoAryB[3] = num2;
+				Stc.scoAryC[3] = num1;
+			} else {
+				kizonFlag = true;
+			}
+		} else if(Stc.scoAryA[2] == str){
+			if(Stc.scoAryC[2] < num1){
+				Stc.scoAryA[2] = Stc.scoAryA[3];
+				Stc.scoAryB[2] = Stc.scoAryB[3];
+				Stc.scoAryC[2] = Stc.scoAryC[3];
+				Stc.scoAryA[3] = str;
+				Stc.scoAryB[3] = num2;
+				Stc.scoAryC[3] = num1;
+			} else {
+				kizonFlag = true;
+			}
+		} else {
+			// A topic not on the list replaces slot 3 whatever that slot held, even if the new
+			// score is lower.
+			Stc.scoAryA[3] = str;
+			Stc.scoAryB[3] = num2;
+			Stc.scoAryC[3] = num1;
+		}
+		if(kizonFlag){
+			return;
+		}
+		//いれかえよう
+		for(int i = 2; i >= 0; i--){
+			// Using >= puts a new score that ties an older one ahead of it.
+			if(Stc.scoAryC[i + 1] >= Stc.scoAryC[i]){
+				string tmStrA = Stc.scoAryA[i + 1];
+				int tmStrB = Stc.scoAryB[i + 1];
+				int tmStrC = Stc.scoAryC[i + 1];
+				Stc.scoAryA[i + 1] = Stc.scoAryA[i];
+				Stc.scoAryB[i + 1] = Stc.scoAryB[i];
+				Stc.scoAryC[i + 1] = Stc.scoAryC[i];
+				Stc.scoAryA[i] = tmStrA;
+				Stc.scoAryB[i] = tmStrB;
+				Stc.scoAryC[i] = tmStrC;
+			} else {
+				break;
+			}
+		}
+	}
+}
