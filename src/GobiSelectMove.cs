@@ -91,7 +91,7 @@ public class GobiSelectMove : MonoBehaviour {
             Stc.gobi2 = "的";
             Stc.gobi3 = string.Empty;
         }
-        else if (aa == "的事")
+        else if (aa == "的話")
         {
             Stc.gobi1 = "的";
             Stc.gobi2 = "的";
