@@ -174,7 +174,7 @@ public static class Scene
         for (int i = 1; i < 5; i++) O(titleButtons[i]).transform.localPosition = new Vector3(new[] { 0, -155, -55, 45, 145 }[i], -508, 0);
         Anchor(O("BtnMenuBack"), 1, 0).transform.localPosition = new Vector3(420, -514, 0);
         O("BtnMenuGo").transform.localPosition = new Vector3(-600, -328, 0);
-        Add("ErrorText", Add("MenuFukidashi", title, typeof(MenuFukidashi), Img), Txt);
+        Add("ErrorText", Add("MenuFukidashi", title, typeof(MenuFukidashi), Img), Txt).transform.parent.localScale = Vector3.zero;
         Anchor(Add("BtnMenuSubRetry", title, typeof(ObjMove), typeof(BtnInputRetry), Img), 0, 1).transform.localPosition = new Vector3(-260, 668, 0);
         Anchor(Add("BtnMenuSubClear", title, typeof(ObjMove), typeof(BtnInputClear), Img), 0, 1).transform.localPosition = new Vector3(-90, 668, 0);
         var input = Add("InputField", title, typeof(InputField), typeof(InputFieldManager));
@@ -200,7 +200,7 @@ public static class Scene
         // Sky view: help, settings, ranking.
         var skyView = Canvas("SkyCanvas", typeof(BtnSkyView));
         Hidden(Add("BtnSubMenuBack", skyView, typeof(SubMenuBackBtn), Img));
-        Hidden(Add("Panel0", skyView));
+        Hidden(Add("Panel0", skyView, Img));
         var panel1 = Hidden(Add("Panel1", skyView, typeof(SoundSelect)));
         foreach (var n in new[] { 0, 1, 2, 9 }) Add("BtnSound" + n, panel1, Img);
         var panel2 = Hidden(Add("Panel2", skyView, typeof(DeleteRanking)));
@@ -461,7 +461,7 @@ public static class Scene
     public static void Run(string step)
     {
         string[] part = step.Split(':');
-        if (part[0] == "type" && step.Length > 5) Type(step.Substring(5));
+        if (step.StartsWith("type:")) Type(step.Substring(5));
         else if (part[0] == "wait") Engine.Step(float.Parse(part[1], System.Globalization.CultureInfo.InvariantCulture));
         else if (part[0] == "drag") O(part[1]).transform.localPosition += new Vector3(float.Parse(part[2], System.Globalization.CultureInfo.InvariantCulture), 0, 0);
         else Tap(step);
@@ -532,21 +532,29 @@ public static class Scene
     public static bool Tap(string name)
     {
         var go = GameObject.Find(name);
-        if (go == null || !OnScreen(go.transform))
+        if (!Shown(name))
         {
             Console.WriteLine(name + " is hidden: not tapped");
             return false;
         }
         if (go.GetComponent<TORTELIO_YtBtn>() != null) go.GetComponent<TORTELIO_YtBtn>().PushYtBtn();
-        else taps[name](go);
+        else if (taps.TryGetValue(name, out var tap)) tap(go);
+        else Console.WriteLine(name + " is no button");
         return true;
     }
 
-    // Off the 640 x 1136 canvas is off the screen.
+    // An active object on the screen.
+    public static bool Shown(string name)
+    {
+        var go = GameObject.Find(name);
+        return go != null && OnScreen(go.transform);
+    }
+
+    // Off the 640 x 1136 canvas, or shrunk to nothing, is not on the screen.
     static bool OnScreen(Transform t)
     {
         Vector3 p = t.position;
-        while (t.parent != null) t = t.parent;
+        for (; t.parent != null; t = t.parent) if (t.localScale.x == 0 || t.localScale.y == 0) return false;
         return ((RectTransform)t).sizeDelta.x == 0 || (Math.Abs(p.x - t.position.x) <= 320 && Math.Abs(p.y - t.position.y) <= 568);
     }
 

@@ -18,6 +18,5 @@ static class Play
         Steps("BtnTitleStart", "type:" + topic, "BtnMenuGo", "wait:34", "BtnResultNext");
     }
 
-    public static bool Shown(string name) { return GameObject.Find(name) != null; }
     public static string Text(string name) { return Scene.O(name).GetComponent<UnityEngine.UI.Text>().text; }
 }
