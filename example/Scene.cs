@@ -260,7 +260,7 @@ public static class Scene
         Add("IkiNum", iki, Txt);
         Hidden(Add("IkiTitle", iki));
         Add("IkiFlash", iki);
-        for (int i = 1; i <= 4; i++) Add("ScoreMini" + i + "00", result, typeof(ScoreMiniMove));
+        for (int i = 1; i <= 4; i++) Add("ScoreMini" + i + "00", result, typeof(ScoreMiniMove), Img);
         var rank = Add("RankBoard", result, typeof(RankBoard));
         rank.transform.localPosition = new Vector3(60, -800, 0);
         var stars = Add("StarGroup", rank, typeof(StarGroup));
