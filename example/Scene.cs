@@ -308,10 +308,11 @@ public static class Scene
         Add("ZukanTitleText", Add("ZukanTitle", zukan, typeof(ZukanTitle), Img), Txt);
         Add("ZukanRareSv", zukan, typeof(ZukanRareScrollView));
         Add("SetoSvContent", Hidden(Add("SetoSv", zukanBg)));
-        Add("KochoSvContent", Hidden(Add("KochoSv", zukanBg, typeof(ScrollRect))));
+        var kochoSv = Hidden(Add("KochoSv", zukanBg, typeof(ScrollRect)));
+        Add("KochoSvContent", kochoSv);
+        Add("BtnRareKochoHint", kochoSv, typeof(RareKochoHintBtn), Img);
         Add("ZukanNameText", zukanBg, typeof(ZukanNameText), Txt);
         Add("KochoHintText", zukanBg, Txt);
-        Hidden(Add("BtnRareKochoHint", zukanBg, typeof(RareKochoHintBtn), Img));
         Add("ZukanScPv", zukanBg, typeof(ZukanScPv));
         // Item n of a carousel stands at x 53 + 1.9n, and the item at x 53 is in focus.
         var zukanCam = Hidden(Add("ZukanCamBox", null));
@@ -565,9 +566,11 @@ public static class Scene
         foreach (var go in Engine.Objects.Where(o => o.activeInHierarchy && OnScreen(o.transform)))
             foreach (var c in go.GetComponents<Component>())
             {
-                if (c is Text t && t.enabled && t.text != "") sb.AppendLine(go.name + ": " + t.text.Replace("\n", " / "));
-                else if (c is InputField f && f.text != "") sb.AppendLine(go.name + ": " + f.text);
-                else if (c is Image i && i.enabled && i.sprite != null) sb.AppendLine(go.name + ": [" + i.sprite.name + "]");
+                // A name that several objects share goes with its parent's.
+                string name = named.TryGetValue(go.name, out var only) && only == go ? go.name : go.transform.parent.gameObject.name + "/" + go.name;
+                if (c is Text t && t.enabled && t.text != "") sb.AppendLine(name + ": " + t.text.Replace("\n", " / "));
+                else if (c is InputField f && f.text != "") sb.AppendLine(name + ": " + f.text);
+                else if (c is Image i && i.enabled && i.sprite != null) sb.AppendLine(name + ": [" + i.sprite.name + "]");
             }
         foreach (var label in GUI.labels.Where(l => l != "")) sb.AppendLine("GUI: " + label.Replace(System.Environment.NewLine, " / "));
         return sb.ToString();

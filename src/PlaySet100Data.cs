@@ -119,6 +119,16 @@ public class PlaySet100Data : MonoBehaviour {
 		}
 		if (Stc.bonusSetoFlag) {
 			rareSetoObjCs.ActiveTrue(Stc.rareSetoNo);
+			RareSetoObj.zukanSetoGetAry[Stc.rareSetoNo] = 1;
+		}
+		//図鑑の記録
+		if (Stc.bonusKochoFlag) {
+			RareKochoObj.zukanKochoGetAry[RareKochoObj.rareKochoAryNo] = 1;
+		}
+		// A creator's event unlocks its entry and the creators button.
+		if (Stc.eventKey >= 5000 && Stc.eventKey < 5096) {
+			TORTELIO_Manager.tortelioCmpAry[Stc.eventKey - 5000] = 1;
+			TORTELIO_Manager.tortelioMode = 1;
 		}
 		pa200Cs.SetStart();
 	}

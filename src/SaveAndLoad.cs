@@ -15,6 +15,9 @@ public class SaveAndLoad : MonoBehaviour {
 		//以上
 
 		Stc.onePlayFlag = true;
+		//図鑑の記録
+		Stc.zukanRankGetAry[Stc.rankNo] = 1;
+		Stc.zukanSeizonGetAry[IkiRabel.ikiLabelNo] = 1;
 
 		MakeScoreRanking();
 		fsm.FsmVariables.GetFsmInt("sqPlayKey").Value = 5;
