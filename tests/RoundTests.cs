@@ -95,6 +95,18 @@ public class RoundTests
         Scene.O("InputField").GetComponent<InputField>().text = "猫";
         set.SetStart();
         Assert.Equal((6, 3, 2, -9, 0), (Stc.nowHour, Stc.nowMin, Stc.seizonritsu, Stc.setoPlus, Stc.tenki));
+
+        for (int i = 0; i < 50; i++)
+        {
+            Scene.O("InputField").GetComponent<InputField>().text = "topic" + i;
+            set.SetStart();
+            Assert.InRange(Stc.nowHour, 0, 12);
+            Assert.InRange(Stc.nowMin, 0, 59);
+            Assert.InRange(Stc.seizonritsu, 0, 100);
+            Assert.InRange(Stc.setoIki, 0, Stc.setoTotal);
+            Assert.InRange(Stc.setoPlus, -10, 10);
+            Assert.InRange(Stc.rareSetoNo, 0, 9);
+        }
     }
 
     [Fact]
