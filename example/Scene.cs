@@ -192,7 +192,7 @@ public static class Scene
         Add("FfBtn", title);
         Add("BtnHint", title, typeof(HintBtn), Img);
         Add("TitleLogo", title, typeof(LogoMove), Img);
-        Add("BtnVoice", title, typeof(TitleVoiceBtn), Img);
+        Add("BtnVoice", O("TitleLogo"), typeof(TitleVoiceBtn), Img);
         Add("BtnGame", title, typeof(BtnTitleGame), Img);
         Hidden(Add("BtnTortelio", title, typeof(TORTELIO_TitleBtn), Img));
         Add("BtnAnime", title, typeof(AnimeSetthing), typeof(Anime100), Img);
@@ -227,7 +227,7 @@ public static class Scene
         fukidashiB.transform.localPosition = new Vector3(-800, 150, 0);
         Add("Wadai", fukidashiB, Txt);
         Add("FaText", fukidashiB, Txt);
-        for (int i = 0; i < 4; i++) Hidden(Add("EventObj" + i, fukidashiB));
+        for (int i = 0; i < 4; i++) Hidden(Add("EventObj" + i, fukidashiB, Img));
         Hidden(Add("EventEroWao", play, typeof(Event_EroWao), Img));
         Add("Kokuban", play, typeof(KokubanMove)).transform.localPosition = new Vector3(0, 800, 0);
         Hidden(Add("ScoreTimeFade", play, typeof(ScoreTimeFade), Img));
@@ -242,7 +242,7 @@ public static class Scene
         for (int i = 0; i < 6; i++) Hidden(Add("Pachi" + i, pachi));
         var gogogo = Add("EventGogogo", play, typeof(Event_GogogoMain));
         for (int i = 0; i < 7; i++) Hidden(Add("Gogogo" + i, gogogo, typeof(Event_GogogoSub), Img));
-        Hidden(Add("Zawazawa", play));
+        Hidden(Add("Zawazawa", play, Img));
         Anchor(Add("BtnTwitter", play, typeof(TwitterCode), Img), 0, 0).transform.localPosition = new Vector3(-270, -373, 0);
         Add("MirrorImage", play, Img);
         Add("PicImage", play, Img).GetComponent<Image>().enabled = false;
@@ -579,7 +579,8 @@ public static class Scene
 
 // The keyword-search part of the scene's PlayMaker graph: when RareKochoObj sets finishKey to 1, it
 // looks the topic up among the names the scripts hold (a rare principal's name or a creator's name,
-// standing in for the real keywords, which are unknown) and answers in the variables RareKochoSet reads.
+// standing in for the real keywords, which are unknown; "#N" answers event N) and answers in the
+// variables RareKochoSet reads.
 public class KeywordSearch : MonoBehaviour
 {
     public PlayMakerFSM fsm;
@@ -600,6 +601,10 @@ public class KeywordSearch : MonoBehaviour
         else if (creator >= 0)
         {
             v.GetFsmInt("sqKochoEventId").Value = 5000 + creator;
+        }
+        else if (text.StartsWith("#") && int.TryParse(text.Substring(1), out int eventId))
+        {
+            v.GetFsmInt("sqKochoEventId").Value = eventId;
         }
         v.GetFsmInt("finishKey").Value = 0;
     }

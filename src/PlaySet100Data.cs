@@ -30,11 +30,11 @@ public class PlaySet100Data : MonoBehaviour {
 	public void SetStart () {
 		Stc.nowText = inputText.text;
 		Stc.nowTextGobi = Stc.nowText + Stc.gobi1;
-		// The MD5 of the topic with its ending, each byte as three decimal digits: 48 digits.
-		byte[] hash = System.Security.Cryptography.MD5.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(Stc.nowTextGobi));
+		// The SHA-256 of the topic with its ending, each byte mod 10 as one digit: 32 digits, each 0-9.
+		byte[] hash = System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.UTF8.GetBytes(Stc.nowTextGobi));
 		Stc.nowNumText = string.Empty;
 		for (int i = 0; i < hash.Length; i++) {
-			Stc.nowNumText += hash[i].ToString("000");
+			Stc.nowNumText += hash[i] % 10;
 		}
 
 		//ラウンドの初期化
@@ -73,7 +73,7 @@ public class PlaySet100Data : MonoBehaviour {
 		// ScoreMas caps the time at 12:59.
 		Stc.nowHour = (Digit(1) * 10 + Digit(2)) % 13;
 		Stc.nowMin = (Digit(3) * 10 + Digit(4)) % 60;
-		int seizon = (Digit(5) * 10 + Digit(6)) % 101;
+		int seizon = (Digit(5) * 10 + Digit(6)) * 100 / 99;
 		Stc.setoIki = Stc.setoTotal * seizon / 100;
 		Stc.seizonritsu = Stc.setoIki * 100 / Stc.setoTotal;
 

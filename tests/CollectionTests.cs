@@ -11,11 +11,11 @@ public class CollectionTests
     {
         Play.Round("夏服校长");
         Play.Steps("BtnResultBack", "BtnTitleZukan", "wait:1");
-        Assert.Equal("受到好评的校长", Play.Text("ZukanRankText8"));
-        Assert.Equal("？？？", Play.Text("ZukanRankText7"));
+        Assert.Equal("死神校长", Play.Text("ZukanRankText0"));
+        Assert.Equal("？？？", Play.Text("ZukanRankText1"));
         Play.Steps("ZukanBtn1");
-        Assert.Equal("labelSpriteAry4", Scene.O("ZukanSeizon4").GetComponent<Image>().sprite.name);
-        Assert.Equal("labelSpriteNone", Scene.O("ZukanSeizon5").GetComponent<Image>().sprite.name);
+        Assert.Equal("labelSpriteAry1", Scene.O("ZukanSeizon1").GetComponent<Image>().sprite.name);
+        Assert.Equal("labelSpriteNone", Scene.O("ZukanSeizon2").GetComponent<Image>().sprite.name);
 
         Play.Steps("ZukanBtn3");
         Assert.Equal("No.1 ？？？", Play.Text("ZukanNameText"));

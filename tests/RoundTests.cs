@@ -37,7 +37,7 @@ public class RoundTests
     [Fact]
     public void RoundRunsItsScenesInOrderAndStudentsFaintAsTimePasses()
     {
-        Go("恋爱");
+        Go("EXILE");
         Engine.Step(3);
         Scene.Tap("BtnTwitter");
         Engine.Step(0.1f);
@@ -46,13 +46,13 @@ public class RoundTests
 
         var scenes = PlayOut();
         Assert.Equal(new[] { 200, 210, 220, 230, 240, 250, 260, 270 }, scenes);
-        Assert.Equal("10小时24分后", Play.Text("TimeText"));
-        Assert.Equal(-372, Scene.O("ClockHour").transform.localEulerAngles.z, 3);
-        Assert.Equal(36, Scene.O("ClockMin").transform.localEulerAngles.z, 3);
-        Assert.Equal(135, Stc.setoIki);
+        Assert.Equal("12小时17分后", Play.Text("TimeText"));
+        Assert.Equal(-428.5, Scene.O("ClockHour").transform.localEulerAngles.z, 3);
+        Assert.Equal(78, Scene.O("ClockMin").transform.localEulerAngles.z, 3);
+        Assert.Equal(124, Stc.setoIki);
         Assert.Equal(Stc.setoIki, Stc.setoAry.Sum());
-        Assert.Equal(150 - 135, Fallen());
-        // 恋爱 is a girls' keyword: every girl stays.
+        Assert.Equal(150 - 124, Fallen());
+        // EXILE is a girls' keyword: every girl stays.
         Assert.Equal(Stc.wariaiB, Stc.wariaiB2);
         Assert.Equal(Stc.setoIki, Stc.wariaiA2 + Stc.wariaiB2);
     }
@@ -66,8 +66,8 @@ public class RoundTests
         Assert.True(Time.time < 20);
         Assert.False(PlaySet270Anime.lastSkipFlag);
         Assert.False(Scene.O("ScoreTimeFade").activeSelf);
-        Assert.Equal("0分后", Play.Text("TimeText"));
-        Assert.Equal(136, Stc.setoAry.Sum());
+        Assert.Equal("31分后", Play.Text("TimeText"));
+        Assert.Equal(28, Stc.setoAry.Sum());
     }
 
     [Fact]
@@ -86,17 +86,20 @@ public class RoundTests
         Assert.Equal(0, Stc.eventKey);
         Assert.Equal(9999, Stc.backPosZ);
         Assert.False(Stc.bonusKochoFlag || Stc.bonusSetoSexFlag || ResultBoard.btnDispFlag || PlaySet270Anime.lastSkipFlag);
-        Assert.Equal(48, Stc.nowNumText.Length);
-        Assert.Equal("249249032214196210134051121119092243150156031196", Stc.nowNumText);
-        Assert.Equal((10, 24, 90, 8, 0), (Stc.nowHour, Stc.nowMin, Stc.seizonritsu, Stc.setoPlus, Stc.tenki));
-        Assert.Equal(Stc.serifuPt2Ary[2], Stc.serifuAry[2]);
+        Assert.Equal("08987473779907454212937209546205", Stc.nowNumText);
+        Assert.Equal((11, 27, 46, 0, 0), (Stc.nowHour, Stc.nowMin, Stc.seizonritsu, Stc.setoPlus, Stc.tenki));
+        Assert.Equal(Stc.serifuPt2Ary[0], Stc.serifuAry[2]);
         Assert.Equal(1, Stc.setoSetKey);
 
         Scene.O("InputField").GetComponent<InputField>().text = "猫";
         set.SetStart();
-        Assert.Equal((6, 3, 2, -9, 0), (Stc.nowHour, Stc.nowMin, Stc.seizonritsu, Stc.setoPlus, Stc.tenki));
+        Assert.Equal((7, 12, 16, -6, 0), (Stc.nowHour, Stc.nowMin, Stc.seizonritsu, Stc.setoPlus, Stc.tenki));
 
-        for (int i = 0; i < 50; i++)
+        // Over enough topics, every lecture pattern, every minute and full survival come.
+        var patterns = new HashSet<string>();
+        var minutes = new HashSet<int>();
+        var survival = new HashSet<int>();
+        for (int i = 0; i < 200; i++)
         {
             Scene.O("InputField").GetComponent<InputField>().text = "topic" + i;
             set.SetStart();
@@ -106,7 +109,13 @@ public class RoundTests
             Assert.InRange(Stc.setoIki, 0, Stc.setoTotal);
             Assert.InRange(Stc.setoPlus, -10, 10);
             Assert.InRange(Stc.rareSetoNo, 0, 9);
+            patterns.Add(string.Join("|", Stc.serifuAry));
+            minutes.Add(Stc.nowMin);
+            survival.Add(Stc.seizonritsu);
         }
+        Assert.Equal(10, patterns.Count);
+        Assert.Contains(59, minutes);
+        Assert.Contains(100, survival);
     }
 
     [Fact]
@@ -115,25 +124,43 @@ public class RoundTests
         Scene.Load();
         Stc.setoTotal = 100;
         Play.Steps("BtnTitleStart", "type:猫", "BtnMenuGo", "wait:34", "BtnResultNext");
-        Assert.Equal("-9", Play.Text("PlusNum"));
+        Assert.Equal("-6", Play.Text("PlusNum"));
         Assert.True(Scene.O("PlusCut").activeSelf);
         Assert.Equal(100, Stc.setoTotal);
+    }
+
+    [Theory]
+    [InlineData("#1", "EventObj0", 230)]
+    [InlineData("#4", "Zawazawa", 240)]
+    [InlineData("#100", "EventEroWao", 230)]
+    [InlineData("#102", "Gogogo0", 240)]
+    public void EventShowsInItsSceneAndIsGoneByTheResult(string topic, string eventObj, int scene)
+    {
+        Go(topic);
+        int shownIn = 0;
+        for (int i = 0; i < 60 * 40 && !ResultBoard.btnDispFlag; i++)
+        {
+            Engine.Step(Engine.FrameTime);
+            if (shownIn == 0 && Scene.Shown(eventObj)) shownIn = Stc.animeSceneNo;
+        }
+        Assert.Equal(scene, shownIn);
+        Assert.False(Scene.Shown(eventObj));
     }
 
     [Fact]
     public void RarePrincipalSwapsTheModelAndCountsTheBonus()
     {
-        Go("夏服校长");
+        Go("圣诞校长");
         Engine.Step(3);
         Assert.False(Scene.O("Kocho").activeSelf);
-        Assert.Equal("Kocho_001(Clone)", Scene.O("RareKochoObj").transform.GetChild(1).gameObject.name);
-        Assert.Equal("夏服校长", Play.Text("RareLabelText"));
+        Assert.Equal("Kocho_007(Clone)", Scene.O("RareKochoObj").transform.GetChild(1).gameObject.name);
+        Assert.Equal("圣诞校长", Play.Text("RareLabelText"));
         Assert.True(Stc.bonusKochoFlag);
         PlayOut();
         // 11 hours on a clear day: night sky with stars.
         Assert.True(Scene.O("Hoshi").activeSelf);
         Assert.Equal("SkySprC", Scene.O("SkyRenA").GetComponent<SpriteRenderer>().sprite.name);
-        Assert.Equal((11 * 60 + 2) * 500 + 93 * 500 + 500, Stc.nowScore);
+        Assert.Equal((11 * 60 + 6) * 500 + 123 * 500 + 500, Stc.nowScore);
         Play.Steps("BtnResultNext", "BtnResultBack");
         Assert.True(Scene.O("Kocho").activeSelf);
         Assert.Equal(1, Scene.O("RareKochoObj").transform.childCount);
@@ -142,18 +169,18 @@ public class RoundTests
     [Fact]
     public void CreatorComesWithItsGreetingAndCancelsTheRareStudent()
     {
-        Go("HIKAKIN");
+        Go("咕琪的房间");
         Engine.Step(3);
         Assert.True(Scene.O("YoutuberBox").activeSelf);
-        Assert.Equal("faceSprite0", Scene.O("Face").GetComponent<SpriteRenderer>().sprite.name);
-        Assert.Equal(5000, Stc.eventKey);
+        Assert.Equal("faceSprite4", Scene.O("Face").GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Equal(5004, Stc.eventKey);
         Assert.False(Stc.bonusSetoFlag);
-        Assert.Equal("喷喷", Play.Text("SerifuText"));
+        Assert.Equal("奇迹啊奇迹", Play.Text("SerifuText"));
     }
 
     [Theory]
-    [InlineData("美人", "Seto__002(Clone)", "不良男子", false)]
-    [InlineData("胸", "Seto__003(Clone)", "短裤女子", true)]
+    [InlineData("哥哥", "Seto__004(Clone)", "宇宙人男子", false)]
+    [InlineData("冬天", "Seto__001(Clone)", "夏季水手服女子", true)]
     public void RareStudentStandsInTheCrowdShowsAndMayFaint(string topic, string model, string name, bool faints)
     {
         Go(topic);
@@ -172,7 +199,7 @@ public class RoundTests
         Scene.Load();
         Stc.nowText = topic;
         // Digit 23 even: boys first, at 0 percent unless a boys' keyword.
-        Stc.nowNumText = new string('0', 48);
+        Stc.nowNumText = new string('0', 32);
         Stc.wariaiA = 75; Stc.wariaiB = 75; Stc.setoIki = 100;
         for (int i = 0; i < 75; i++) { Stc.danshiAry[i] = 2 * i; Stc.jyoshiAry[i] = 2 * i + 1; }
         Scene.C<Danjyo>().DanjyoScore();
@@ -192,27 +219,27 @@ public class RoundTests
     [Fact]
     public void ResultScoresSavesSharesAndLeadsToASecondRound()
     {
-        Play.Round("恋爱");
-        Assert.Equal("恋爱的話", Play.Text("WadaiText"));
-        Assert.Equal(("10", "24", "135", "150"), (Play.Text("TimeHourText"), Play.Text("TimeMinText"), Play.Text("SetoIkiText"), Play.Text("SetoTotalText")));
-        Assert.Equal("生存的性别: 男子60人 女子75人", Play.Text("WariaiText"));
-        Assert.Equal("379500", Play.Text("TotalText"));
-        Assert.Equal("rabel600", Scene.O("IkiRabel").GetComponent<Image>().sprite.name);
+        Play.Round("熊猫");
+        Assert.Equal("熊猫的話", Play.Text("WadaiText"));
+        Assert.Equal(("10", "18", "150", "150"), (Play.Text("TimeHourText"), Play.Text("TimeMinText"), Play.Text("SetoIkiText"), Play.Text("SetoTotalText")));
+        Assert.Equal("生存的性别: 男子75人 女子75人", Play.Text("WariaiText"));
+        Assert.Equal("384000", Play.Text("TotalText"));
+        Assert.Equal("rabel700", Scene.O("IkiRabel").GetComponent<Image>().sprite.name);
         Assert.Equal("受到好评的校长", Play.Text("RankName"));
         Assert.True(Scene.O("Sk108").activeSelf);
         Assert.False(Scene.O("Sk109").activeSelf);
         Assert.Equal("kc108", Scene.O("RankKochoZo").GetComponent<Image>().sprite.name);
         Assert.True(Scene.Shown("HighScore"));
-        Assert.Equal(("恋爱的話", 379500), (Stc.scoAryA[0], Stc.scoAryC[0]));
-        Assert.Equal(("+8", "8人增加了"), (Play.Text("PlusNum"), Play.Text("PlusText")));
-        Assert.Equal(158, Stc.setoTotal);
+        Assert.Equal(("熊猫的話", 384000), (Stc.scoAryA[0], Stc.scoAryC[0]));
+        Assert.Equal(("+10", "10人增加了"), (Play.Text("PlusNum"), Play.Text("PlusText")));
+        Assert.Equal(160, Stc.setoTotal);
 
         Play.Steps("BtnResultMirror");
         Assert.False(Scene.Shown("ResultBoard"));
         Assert.True(Scene.O("WadaiTopText").activeSelf);
         Play.Steps("BtnResultMirror", "BtnTwitter", "BtnResultReview");
         Assert.True(Scene.Shown("ResultBoard"));
-        Assert.StartsWith("『恋爱的事』\n379500pt（生存率90%）", SPShareUtility.Shared.Single());
+        Assert.StartsWith("『熊猫的事』\n384000pt（生存率100%）", SPShareUtility.Shared.Single());
         Assert.EndsWith("[image 640x1136]", SPShareUtility.Shared.Single());
         Assert.Equal("market://details?id=com.example.placeholder", Application.OpenedURLs.Single());
 
@@ -222,9 +249,9 @@ public class RoundTests
         Assert.Equal(2, CamMainBox.flagNo);
         Play.Steps("BtnTitleStart", "BtnHint");
         Assert.NotEqual("", Play.Text("ErrorText"));
-        Assert.Equal("学生数: 158人", Play.Text("SetoKazuText"));
+        Assert.Equal("学生数: 160人", Play.Text("SetoKazuText"));
         Play.Steps("BtnMenuSubRetry");
-        Assert.Equal("恋爱", Scene.O("InputField").GetComponent<InputField>().text);
+        Assert.Equal("熊猫", Scene.O("InputField").GetComponent<InputField>().text);
         Play.Steps("BtnMenuGo", "wait:1");
         Assert.Equal(200, Stc.animeSceneNo);
     }
@@ -232,7 +259,7 @@ public class RoundTests
     [Fact]
     public void NearestStudentIsSparedThenTipsOverAsTheTalkEndsToApplause()
     {
-        Go("狗");
+        Go("老师");
         for (int i = 0; i < 60 * 30 && Stc.animeSceneNo != 270; i++) Engine.Step(Engine.FrameTime);
         Assert.Equal(330, Scene.O("Kokuban").transform.localPosition.y, 3);
         Engine.Step(2.5f);
