@@ -14,15 +14,15 @@ public class RoundTests
         Scene.Tap("BtnMenuGo");
     }
 
-    // Runs frames until the result's buttons, noting each scene as it starts; taps skip when asked.
-    static List<int> PlayOut(bool skip = false)
+    // Runs frames until the result's buttons, noting each scene as it starts; eachFrame runs after each frame.
+    static List<int> PlayOut(System.Action eachFrame = null)
     {
         var scenes = new List<int>();
         for (int i = 0; i < 60 * 40 && !ResultBoard.btnDispFlag; i++)
         {
             Engine.Step(Engine.FrameTime);
             if (scenes.LastOrDefault() != Stc.animeSceneNo) scenes.Add(Stc.animeSceneNo);
-            if (skip && Scene.Shown("BtnPlaySkip")) Scene.Tap("BtnPlaySkip");
+            eachFrame?.Invoke();
         }
         return scenes;
     }
@@ -61,7 +61,7 @@ public class RoundTests
     public void EverySceneKindCanBeSkipped()
     {
         Go("美人");
-        var scenes = PlayOut(skip: true);
+        var scenes = PlayOut(() => { if (Scene.Shown("BtnPlaySkip")) Scene.Tap("BtnPlaySkip"); });
         Assert.Equal(new[] { 200, 210, 220, 230, 240, 250, 260, 270 }, scenes);
         Assert.True(Time.time < 20);
         Assert.False(PlaySet270Anime.lastSkipFlag);
@@ -138,11 +138,7 @@ public class RoundTests
     {
         Go(topic);
         int shownIn = 0;
-        for (int i = 0; i < 60 * 40 && !ResultBoard.btnDispFlag; i++)
-        {
-            Engine.Step(Engine.FrameTime);
-            if (shownIn == 0 && Scene.Shown(eventObj)) shownIn = Stc.animeSceneNo;
-        }
+        PlayOut(() => { if (shownIn == 0 && Scene.Shown(eventObj)) shownIn = Stc.animeSceneNo; });
         Assert.Equal(scene, shownIn);
         Assert.False(Scene.Shown(eventObj));
     }
