@@ -45,10 +45,9 @@ public class CamMbBox : MonoBehaviour {
         
         // loopBackGroundを動かす
         if ( flagNo == 1 ) { 
-            // Repeat with a negative length keeps the offset between -1 and 0, so the tiling loops
-            // without growing.
-            float x = Mathf.Repeat( Time.time * -0.3f, -1 );
-            float y = Mathf.Repeat( Time.time * -0.3f, -1 );
+            // Repeat keeps the offset between 0 and 1, so the tiling loops without growing.
+            float x = Mathf.Repeat( Time.time * -0.3f, 1 );
+            float y = Mathf.Repeat( Time.time * -0.3f, 1 );
             Vector2 sp = new Vector2( x, y );
             // Renderer.material gives a per-renderer instance, so only this quad's offset changes.
             Material mate = bgQuad.GetComponent< Renderer >().material;

@@ -33,11 +33,7 @@ public class LogoMove : MonoBehaviour {
 		Invoke ("SoundPlay", 0.2f);
 	}
 
-	/// <summary>
-	/// The int parameter truncates the tween value, so alpha stays 0 until the end and then jumps
-	/// to 1.
-	/// </summary>
-	void StartUpdate(int value){
+	void StartUpdate(float value){
 		thisImage.color = new Color (1, 1, 1, value);
 	}
 

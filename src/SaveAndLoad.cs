@@ -74,12 +74,14 @@ public class SaveAndLoad : MonoBehaviour {
 			} else {
 				kizonFlag = true;
 			}
-		} else {
+		} else if(Stc.scoAryA[3] != str || Stc.scoAryC[3] < num1){
 			// A topic not on the list replaces slot 3 whatever that slot held, even if the new
-			// score is lower.
+			// score is lower; slot 3's own topic replaces it only with a higher score.
 			Stc.scoAryA[3] = str;
 			Stc.scoAryB[3] = num2;
 			Stc.scoAryC[3] = num1;
+		} else {
+			kizonFlag = true;
 		}
 		if(kizonFlag){
 			return;

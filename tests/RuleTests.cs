@@ -89,6 +89,10 @@ public class ScoreAndRankingTests
         Save("B", 400);
         Assert.Equal(new[] { "B話", "A話", "-", "-" }, Stc.scoAryA);
         Assert.Equal(new[] { 400, 300, 0, 0 }, Stc.scoAryC);
+        Save("C", 200);
+        Save("D", 100);
+        Save("D", 50);
+        Assert.Equal(("D話", 100), (Stc.scoAryA[3], Stc.scoAryC[3]));
     }
 
     [Fact]

@@ -58,6 +58,10 @@ public class TitleJobTests
         Play.Steps("BtnTitleStart");
         Assert.True(Scene.Shown("BtnMenuGo"));
         Assert.False(Scene.Shown("BtnTitleStart"));
+        var background = Scene.O("MenuBgQuad").GetComponent<Renderer>().material;
+        var offset = background.offset;
+        Engine.Step(0.5f);
+        Assert.NotEqual(offset, background.offset);
         Play.Steps("type:1234567890123456");
         Assert.Equal("16/15字", Play.Text("Txtm"));
         Assert.Equal("最多15文字", Play.Text("ErrorText"));
