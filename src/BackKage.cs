@@ -11,7 +11,7 @@ public class BackKage : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Action 1 snaps this object to a fixed floor pose; the existing note marks it as unused.
+        // Action 1 snaps this object to a fixed floor pose.
         if (Stc.kageActionNo == 1)//-->未使用
         {
             // Each action number is reset to 0 at once so the action runs in a single frame, not

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public class TORTELIO_Manager : MonoBehaviour
 {
 	/// <summary>
-	/// Holds a string number; its value is read and written outside this class.
+	/// Holds a string number.
 	/// </summary>
 	public static string tortelioNum;
 

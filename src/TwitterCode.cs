@@ -17,8 +17,8 @@ public class TwitterCode : MonoBehaviour
 	//最初は写真ツイート下方向け矢印が見えるのでフラグを作る
 	public static bool sceneResultFlag = false;
 	/// <summary>
-	/// Static, so it survives scene loads. Close() is the only place shown that clears it and
-	/// sceneResultFlag, and twitterButton branches on both.
+	/// Static, so it survives scene loads. Only Close() clears it; twitterButton branches on it and
+	/// on sceneResultFlag.
 	/// </summary>
 	public static bool pictFlag = false;
 
@@ -170,8 +170,8 @@ public class TwitterCode : MonoBehaviour
 		// 写真ツイートの場合
 		if (pictFlag)
 		{
-			// pictFlag is false on the only path shown that starts this coroutine, so in practice
-			// only BtnOpen runs.
+			// twitterButton starts this coroutine only while pictFlag is false, so in practice only
+			// BtnOpen runs.
 			PictOpen();
 		}
 		// それ以外
