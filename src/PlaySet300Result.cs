@@ -59,8 +59,8 @@ public class PlaySet300Result : MonoBehaviour {
 	/// resolution the canvas has when the round ends.
 	/// </summary>
 	public void GameEndStartSet () {
-		scw = (float)cvRect.sizeDelta.x;
-		sch = (float)cvRect.sizeDelta.y;
+		scw = cvRect.sizeDelta.x;
+		sch = cvRect.sizeDelta.y;
 		// Always zero; kept so the x offsets read like the y ones.
 		float scAncw = scw * 0.5f - (scw * 0.5f);
 		// Shifts y to the bottom edge of a centre-pivoted canvas. Example: height 1136 gives -568,
@@ -109,8 +109,8 @@ public class PlaySet300Result : MonoBehaviour {
 		tortelioColectionBtn.SetActive(true);
 		tortelioRect = tortelioColectionBtn.GetComponent<RectTransform>();
 		tortelioImage = tortelioColectionBtn.GetComponent<Image>();
-		scw = (float)cvRect.sizeDelta.x;
-		sch = (float)cvRect.sizeDelta.y;
+		scw = cvRect.sizeDelta.x;
+		sch = cvRect.sizeDelta.y;
 		// With anchor factor 0, the target is measured from the bottom-left corner. Example:
 		// 640x1136 gives a target of (-272, -508).
 		float anw = scw * (0) - (scw * .5f);

@@ -24,8 +24,8 @@ public class RareBar : MonoBehaviour {
 		thisRect = GetComponent<RectTransform>();
 		thisImage = GetComponent<Image>();
 		nameRect = nameText.GetComponent<RectTransform>();
-		scw = (float)cvRect.sizeDelta.x;
-		sch = (float)cvRect.sizeDelta.y;
+		scw = cvRect.sizeDelta.x;
+		sch = cvRect.sizeDelta.y;
 		ancw = scw * thisRect.anchorMax.x - (scw * 0.5f);
 		anch = sch * thisRect.anchorMax.y - (sch * 0.5f);
 	}

@@ -5,7 +5,6 @@ public class ZukanScPv : MonoBehaviour
 	public Transform pvTrs;
 
 	float baiw;
-	float pvPosx;
 
 	// Use this for initialization
 	void Start () {
@@ -16,7 +15,6 @@ public class ZukanScPv : MonoBehaviour
 	void Update () {
 		// Scales to a 320-unit-wide reference, so on a 640-pixel screen x is halved.
 		baiw = 320f / Screen.width;
-		pvPosx = pvTrs.position.x;
-		transform.position = new Vector3 (pvPosx*baiw,transform.position.y,transform.position.z);
+		transform.position = new Vector3 (pvTrs.position.x*baiw,transform.position.y,transform.position.z);
 	}
 }
