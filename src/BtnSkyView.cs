@@ -51,8 +51,7 @@ public class BtnSkyView : MonoBehaviour
         // The start angles are saved so CamMoveOut can put the camera back exactly.
         boxRotV3 = camBox.transform.eulerAngles;
         camRotV3 = mainCam.transform.localEulerAngles;
-        // In world space, to match the restore in CamMoveOut; the existing note insists on islocal
-        // false.
+        // In world space, to match the restore in CamMoveOut.
         iTween.MoveTo(camBox, iTween.Hash("x", -9.1f, "y", 0.15f, "z", 16.43f, "islocal", false,
                                           "time", tm, "easetype", iTween.EaseType.linear)); //isloccalをFalseにすること
         iTween.RotateTo(camBox, iTween.Hash("x", 0, "y", 0, "z", 0, "islocal", false,
@@ -134,13 +133,13 @@ public class BtnSkyView : MonoBehaviour
     //--------------------------------------------------------------
     public void SoundBtnImageChenge(int value)
     {
-        int vv = value;
+        int btnNo = value;
 
         // Any value outside 0 to 3 other than 9 leaves every button on spr2.
-        if (value == 9) { vv = 3; }
+        if (value == 9) { btnNo = 3; }
         for (int ii = 0; ii < 4; ii++)
         {
-            if (vv == ii) { soudBtnImageAry[ii].sprite = spr1; }
+            if (btnNo == ii) { soudBtnImageAry[ii].sprite = spr1; }
             else { soudBtnImageAry[ii].sprite = spr2; }
         }
 

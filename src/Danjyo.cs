@@ -10,17 +10,16 @@ public class Danjyo : MonoBehaviour {
 
     
     public void DanjyoScore () {
-        int ttext;
-        int ttext2;
-        string ttext3;
-        int ttext4;
+        int digitA;
+        int leadNo;
+        string percentText;
+        int percent;
 
         int wariUp;
         int wariDown;
 
         int danjoRoulette;
         int danjoRouletteNo;
-        int tbox;
 
         int jyoRoulette;
         int jyoRouletteNo;
@@ -29,14 +28,14 @@ public class Danjyo : MonoBehaviour {
         // or int.Parse throws.
         baseInt = int.Parse( Stc.nowNumText.Substring( 23, 1 )) % 2;
 
-        ttext = int.Parse( Stc.nowNumText.Substring( 24, 1 ) );
+        digitA = int.Parse( Stc.nowNumText.Substring( 24, 1 ) );
         // Sum of two digits mod 11 becomes a leading 0-10; with the next digit, 7,5,3 gives "13",
         // and 10,9 gives "109", clamped to 100.
-        ttext2 = ( ttext + (int.Parse( Stc.nowNumText.Substring( 25, 1 )))) % 11;
-        ttext3 = ttext2.ToString() + Stc.nowNumText.Substring( 26, 1 );
-        ttext4 = Mathf.Clamp( int.Parse( ttext3 ), 0, 100 );
+        leadNo = ( digitA + (int.Parse( Stc.nowNumText.Substring( 25, 1 )))) % 11;
+        percentText = leadNo.ToString() + Stc.nowNumText.Substring( 26, 1 );
+        percent = Mathf.Clamp( int.Parse( percentText ), 0, 100 );
 
-        ttext4 = DanshiKeyword ( ttext4 );
+        percent = DanjoKeyword ( percent );
 
         wariUp = Stc.wariaiA;
         wariDown = Stc.wariaiB;
@@ -49,23 +48,23 @@ public class Danjyo : MonoBehaviour {
         
 
         //人数計算
-        int ttextScore = Mathf.RoundToInt(ttext4 * 0.01f * wariUp);
-        ttextScore = Mathf.Clamp ( ttextScore, 0, Stc.setoIki );
+        int upNum = Mathf.RoundToInt(percent * 0.01f * wariUp);
+        upNum = Mathf.Clamp ( upNum, 0, Stc.setoIki );
 
-        int ttextScore2 = Stc.setoIki - ttextScore;
+        int downNum = Stc.setoIki - upNum;
         // Overflow beyond the other group's capacity moves back to this group, so the two always
         // sum to setoIki.
-        if ( ttextScore2 > wariDown ) {
-            ttextScore += ttextScore2 - wariDown;
-            ttextScore2 = wariDown;
+        if ( downNum > wariDown ) {
+            upNum += downNum - wariDown;
+            downNum = wariDown;
         }
 
-        Stc.wariaiA2 = ttextScore;
-        Stc.wariaiB2 = ttextScore2;
+        Stc.wariaiA2 = upNum;
+        Stc.wariaiB2 = downNum;
 
         if ( baseInt == 1 ) {
-            Stc.wariaiB2 = ttextScore;
-            Stc.wariaiA2 = ttextScore2;
+            Stc.wariaiB2 = upNum;
+            Stc.wariaiA2 = downNum;
         }
 
 
@@ -112,7 +111,7 @@ public class Danjyo : MonoBehaviour {
 
 
     // ----------------------
-    private int DanshiKeyword( int value ) {
+    private int DanjoKeyword( int value ) {
 
         // Exact matches force the percent to 100; any other word keeps the digit-based value.
         int     tanswer = value;

@@ -82,22 +82,22 @@ public class GobiSelectMove : MonoBehaviour {
     public void PushSelect()
     {
         sound105.Play();
-        string aa = gobiText.text;
+        string selectText = gobiText.text;
         // Only the branch for the first matching text runs, and any other text leaves the stored
         // endings unchanged.
-        if (aa == "的事")
+        if (selectText == "的事")
         {
             Stc.gobi1 = "的";
             Stc.gobi2 = "的";
             Stc.gobi3 = string.Empty;
         }
-        else if (aa == "的話")
+        else if (selectText == "的話")
         {
             Stc.gobi1 = "的";
             Stc.gobi2 = "的";
             Stc.gobi3 = string.Empty;
         }
-        else if (aa == "話")
+        else if (selectText == "話")
         {
             Stc.gobi1 = string.Empty;
             Stc.gobi2 = "的";

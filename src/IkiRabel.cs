@@ -46,42 +46,42 @@ public class IkiRabel : MonoBehaviour {
 
 	public void MoveIn()
 	{
-		int iyd = Stc.seizonritsu;
-		numText.text = iyd.ToString();
+		int seizon = Stc.seizonritsu;
+		numText.text = seizon.ToString();
 
 		gameObject.SetActive(true);
 
-		if (iyd == 0)
+		if (seizon == 0)
         {
 			thisImage.sprite = rabel100;
 			ikiLabelNo = 0;
 		}
 
-		else if (iyd <= 20)
+		else if (seizon <= 20)
         {
 			thisImage.sprite = rabel200;
 			ikiLabelNo = 1;
 		}
 
-		else if (iyd <= 40)
+		else if (seizon <= 40)
         {
 			thisImage.sprite = rabel300;
 			ikiLabelNo = 2;
 		}
 
-		else if (iyd <= 60)
+		else if (seizon <= 60)
         {
 			thisImage.sprite = rabel400;
 			ikiLabelNo = 3;
 		}
 
-		else if (iyd <= 80)
+		else if (seizon <= 80)
         {
 			thisImage.sprite = rabel500;
 			ikiLabelNo = 4;
 		}
 
-		else if (iyd <= 99)
+		else if (seizon <= 99)
         {
 			thisImage.sprite = rabel600;
 			ikiLabelNo = 5;

@@ -169,21 +169,20 @@ public class InputFieldManager : MonoBehaviour {
 		checkNo = 9;
 
 		if (inputText.text.Length > 0) {
-			int aa = 0;
+			int spaceCount = 0;
 			for (int i = 0; i < inputText.text.Length; i++) {
 				if (Char.IsWhiteSpace (inputText.text, i)) {
-					aa++;
+					spaceCount++;
 				}
 			}
 			// All whitespace takes priority: checkNo 1 blocks every later result.
-			if (aa == inputText.text.Length) {
+			if (spaceCount == inputText.text.Length) {
 				checkNo = 1;
 			}
 		}
 			// A line break is found by looking for byte 0A in the hyphenated hex dump of the UTF-8
 			// bytes. For example, "a\nb" gives "61-0A-62" and index 3.
-			int bb = utr8test();
-			if (bb > -1 && checkNo != 1) {
+			if (KaigyoIndex() > -1 && checkNo != 1) {
 				checkNo = 2;
 			} else if (inputText.text.Length == 0 && checkNo != 1) {
 				checkNo = 3;
@@ -211,12 +210,10 @@ public class InputFieldManager : MonoBehaviour {
 		}
 	}
 
-	int utr8test(){
-		string inputString = inputText.text;
-		byte[] b = System.Text.Encoding.UTF8.GetBytes(inputString);
+	int KaigyoIndex(){
+		byte[] b = System.Text.Encoding.UTF8.GetBytes(inputText.text);
 		Stc.utf8Text = BitConverter.ToString(b);
-		int num = Stc.utf8Text.IndexOf("0A");
-		return num;
+		return Stc.utf8Text.IndexOf("0A");
 	}
 
 	//================================================

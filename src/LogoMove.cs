@@ -30,7 +30,7 @@ public class LogoMove : MonoBehaviour {
 			"onupdate", "StartUpdate",
 			"onupdatetarget", gameObject
 		));
-		Invoke ("SoundPlay", 0.2f);
+		Invoke ("SoundPlay", tmDelay);
 	}
 
 	void StartUpdate(float value){

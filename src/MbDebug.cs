@@ -18,10 +18,10 @@ public class MbDebug : MonoBehaviour {
 	/// <summary>
 	/// Each entry is prefixed with a zero-padded running count, such as "000012: ".
 	/// </summary>
-	public static void Log(string massageString){
+	public static void Log(string messageString){
 		mbdebugscriptlineStr = mbdebugscriptLineCnt.ToString();
-		logSave (mbdebugscriptlineStr.PadLeft(6, '0')+": "+massageString);
-		Debug.Log (massageString);
+		logSave (mbdebugscriptlineStr.PadLeft(6, '0')+": "+messageString);
+		Debug.Log (messageString);
 		mbdebugscriptLineCnt++;
 	}
 

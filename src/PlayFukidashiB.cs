@@ -72,8 +72,8 @@ public class PlayFukidashiB : MonoBehaviour {
 	public static GameObject eventObjCopy;
 	
 	
-	string str1;
-	string str2;
+	string wadaiStr;
+	string wadaiGobiStr;
 	
 	void TextLineSet()
 	{
@@ -90,8 +90,8 @@ public class PlayFukidashiB : MonoBehaviour {
 			afterStr = "　";
 		}
 		
-		str1 = Stc.nowText + afterStr;
-		str2 = Stc.nowText + Stc.gobi1 + "話";
+		wadaiStr = Stc.nowText + afterStr;
+		wadaiGobiStr = Stc.nowText + Stc.gobi1 + "話";
 		
 		int len = Stc.nowText.Length;
 		gobiTime = len * 0.05f + gobiTime;
@@ -108,16 +108,16 @@ public class PlayFukidashiB : MonoBehaviour {
 		// Exactly 11 characters gets no line break.
 		if(len > 11)						// 話題文言が11文字を超えた場合
 		{
-			str1 = Stc.nowText + "\n";
-			str2 = Stc.nowText + "\n" + Stc.gobi1 + "話";
+			wadaiStr = Stc.nowText + "\n";
+			wadaiGobiStr = Stc.nowText + "\n" + Stc.gobi1 + "話";
 		}
 		
-		wadai.text = str1;
+		wadai.text = wadaiStr;
 	}
 
 	void TextActive1()
 	{
-		wadai.text = str2;
+		wadai.text = wadaiGobiStr;
 		
 		TokushAudioPlay();
 		

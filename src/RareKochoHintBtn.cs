@@ -16,9 +16,9 @@ public class RareKochoHintBtn : MonoBehaviour {
 		// A key from 9000 to 9999 marks the hint for index key-9000 as shown and becomes
 		// 8000+index, so a second press does nothing. The index must be below 40.
 		if (ZukanScroll.rareKochoHintKey >= 9000 && ZukanScroll.rareKochoHintKey <= 9999) {
-			int key = ZukanScroll.rareKochoHintKey - 9000;
-			RareKochoObj.zukanKochoHintAry[key] = 1;
-			ZukanScroll.rareKochoHintKey = key + 8000;
+			int hintNo = ZukanScroll.rareKochoHintKey - 9000;
+			RareKochoObj.zukanKochoHintAry[hintNo] = 1;
+			ZukanScroll.rareKochoHintKey = hintNo + 8000;
 		}
 	}
 }

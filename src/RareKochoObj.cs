@@ -27,7 +27,7 @@ public class RareKochoObj : MonoBehaviour {
 	private int transformId;
 	private int eventId;
 	private bool rare;
-	private string namename;
+	private string kochoName;
 
 	void Start () {
 		// The prefab count sets Stc.rareKochoMax, but the names and hints are fixed to 40 entries.
@@ -123,7 +123,7 @@ public class RareKochoObj : MonoBehaviour {
 		transformId = 0;
 		eventId = 0;
 		rare = false;
-		namename = string.Empty;
+		kochoName = string.Empty;
 		fsm.FsmVariables.GetFsmString("searchText").Value = Stc.nowText;
 		fsm.FsmVariables.GetFsmInt("sqKochoTransformId").Value = 0;
 		fsm.FsmVariables.GetFsmInt("sqKochoEventId").Value = 0;
@@ -135,12 +135,12 @@ public class RareKochoObj : MonoBehaviour {
 		transformId = fsm.FsmVariables.GetFsmInt("sqKochoTransformId").Value;
 		eventId = fsm.FsmVariables.GetFsmInt("sqKochoEventId").Value;
 		rare = fsm.FsmVariables.GetFsmBool("sqKochoRare").Value;
-		namename = fsm.FsmVariables.GetFsmString("sqKochoName").Value;
+		kochoName = fsm.FsmVariables.GetFsmString("sqKochoName").Value;
 		// A rare name that matches no entry leaves the index at 0.
 		rareKochoAryNo = 0;
 		if (rare) {
 			for (int i = 0; i < rareKochoNameAry.Length; i++) {
-				if (rareKochoNameAry[i] == namename) {
+				if (rareKochoNameAry[i] == kochoName) {
 					rareKochoAryNo = i;
 					break;
 				}
@@ -149,7 +149,7 @@ public class RareKochoObj : MonoBehaviour {
 		if (rare) {
 			Stc.eventKey = eventId;
 			Stc.bonusKochoFlag = true;
-			rareLabelText.text = namename;
+			rareLabelText.text = kochoName;
 			RareKochoSet2();
 		} else if (transformId > 0) {
 			// For a non-rare transform, only event ids from 5000 to 5999 are passed on.
@@ -168,7 +168,7 @@ public class RareKochoObj : MonoBehaviour {
 		kochoTransformFlag = true;
 		// The rare path indexes by transformId, not by the index found by name; transformId must
 		// be below the prefab count.
-		rareObj = Instantiate (rareKochoAry[transformId]) as GameObject;
+		rareObj = Instantiate (rareKochoAry[transformId]);
 		rareObj.transform.parent = transform;
 		rareObj.transform.localPosition = Vector3.zero;
 		rareObj.transform.localEulerAngles = Vector3.zero;
@@ -177,7 +177,7 @@ public class RareKochoObj : MonoBehaviour {
 	private void RareKochoSet3 () {
 		kochoTransformFlag = true;
 		// Only indexes 0 and 1 exist here.
-		rareObj = Instantiate (noRareKochoAry[transformId]) as GameObject;
+		rareObj = Instantiate (noRareKochoAry[transformId]);
 		rareObj.transform.parent = transform;
 		rareObj.transform.localPosition = Vector3.zero;
 		rareObj.transform.localEulerAngles = Vector3.zero;
@@ -195,7 +195,6 @@ public class RareKochoObj : MonoBehaviour {
 	}
 
 	public GameObject PrefubObjSet (int value) {
-		GameObject obj = rareKochoAry[value];
-		return obj;
+		return rareKochoAry[value];
 	}
 }

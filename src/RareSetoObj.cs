@@ -35,18 +35,18 @@ public class RareSetoObj : MonoBehaviour {
 		activeFlag = true;
 		nameText.text = rareSetoNameAry[value];
 		float x = -4.2f;
-		bool sf = false;
+		bool sexFlag = false;
 		// Indexes 1, 3 and 8 use a different x and raise the static Stc.bonusSetoSexFlag, which is
 		// never cleared here.
 		if (value == 1 || value == 3 || value == 8) {
-			sf = true;
+			sexFlag = true;
 		}
-		if (sf) {
+		if (sexFlag) {
 			x = -2.9f;
 			Stc.bonusSetoSexFlag = true;
 		}
 		transform.position = new Vector3(x ,transform.position.y , transform.position.z);
-		activeObj = Instantiate (rareSetoAry[value]) as GameObject;
+		activeObj = Instantiate (rareSetoAry[value]);
 		activeObj.transform.parent = transform;
 		activeObj.transform.localPosition = Vector3.zero;
 		activeObj.transform.localEulerAngles = Vector3.zero;
@@ -73,7 +73,6 @@ public class RareSetoObj : MonoBehaviour {
 	}
 
 	public GameObject PrefubObjSet (int value) {
-		GameObject obj = rareSetoAry[value];
-		return obj;
+		return rareSetoAry[value];
 	}
 }

@@ -27,13 +27,13 @@ public class SaveAndLoad : MonoBehaviour {
 	/// appears at most once. A new or improved entry goes into slot 3 and bubbles upward.
 	/// </summary>
 	private void MakeScoreRanking (){
-		string str = Stc.nowTextGobi + "話";	//ロード読込と同じ処理
-		int num2 = Stc.seizonritsu;
-		int num1 = Stc.nowScore;
+		string newText = Stc.nowTextGobi + "話";	//ロード読込と同じ処理
+		int newSeizon = Stc.seizonritsu;
+		int newScore = Stc.nowScore;
 		bool kizonFlag = false;
 		//0が最大
-		if(Stc.scoAryA[0] == str){
-			if(Stc.scoAryC[0] < num1){
+		if(Stc.scoAryA[0] == newText){
+			if(Stc.scoAryC[0] < newScore){
 				Stc.scoAryA[0] = Stc.scoAryA[1];
 				Stc.scoAryB[0] = Stc.scoAryB[1];
 				Stc.scoAryC[0] = Stc.scoAryC[1];
@@ -43,43 +43,43 @@ public class SaveAndLoad : MonoBehaviour {
 				Stc.scoAryA[2] = Stc.scoAryA[3];
 				Stc.scoAryB[2] = Stc.scoAryB[3];
 				Stc.scoAryC[2] = Stc.scoAryC[3];
-				Stc.scoAryA[3] = str;
-				Stc.scoAryB[3] = num2;
-				Stc.scoAryC[3] = num1;
+				Stc.scoAryA[3] = newText;
+				Stc.scoAryB[3] = newSeizon;
+				Stc.scoAryC[3] = newScore;
 			} else {
 				kizonFlag = true;
 			}
-		} else if(Stc.scoAryA[1] == str){
-			if(Stc.scoAryC[1] < num1){
+		} else if(Stc.scoAryA[1] == newText){
+			if(Stc.scoAryC[1] < newScore){
 				Stc.scoAryA[1] = Stc.scoAryA[2];
 				Stc.scoAryB[1] = Stc.scoAryB[2];
 				Stc.scoAryC[1] = Stc.scoAryC[2];
 				Stc.scoAryA[2] = Stc.scoAryA[3];
 				Stc.scoAryB[2] = Stc.scoAryB[3];
 				Stc.scoAryC[2] = Stc.scoAryC[3];
-				Stc.scoAryA[3] = str;
-				Stc.scoAryB[3] = num2;
-				Stc.scoAryC[3] = num1;
+				Stc.scoAryA[3] = newText;
+				Stc.scoAryB[3] = newSeizon;
+				Stc.scoAryC[3] = newScore;
 			} else {
 				kizonFlag = true;
 			}
-		} else if(Stc.scoAryA[2] == str){
-			if(Stc.scoAryC[2] < num1){
+		} else if(Stc.scoAryA[2] == newText){
+			if(Stc.scoAryC[2] < newScore){
 				Stc.scoAryA[2] = Stc.scoAryA[3];
 				Stc.scoAryB[2] = Stc.scoAryB[3];
 				Stc.scoAryC[2] = Stc.scoAryC[3];
-				Stc.scoAryA[3] = str;
-				Stc.scoAryB[3] = num2;
-				Stc.scoAryC[3] = num1;
+				Stc.scoAryA[3] = newText;
+				Stc.scoAryB[3] = newSeizon;
+				Stc.scoAryC[3] = newScore;
 			} else {
 				kizonFlag = true;
 			}
-		} else if(Stc.scoAryA[3] != str || Stc.scoAryC[3] < num1){
+		} else if(Stc.scoAryA[3] != newText || Stc.scoAryC[3] < newScore){
 			// A topic not on the list replaces slot 3 whatever that slot held, even if the new
 			// score is lower; slot 3's own topic replaces it only with a higher score.
-			Stc.scoAryA[3] = str;
-			Stc.scoAryB[3] = num2;
-			Stc.scoAryC[3] = num1;
+			Stc.scoAryA[3] = newText;
+			Stc.scoAryB[3] = newSeizon;
+			Stc.scoAryC[3] = newScore;
 		} else {
 			kizonFlag = true;
 		}
@@ -90,15 +90,15 @@ public class SaveAndLoad : MonoBehaviour {
 		for(int i = 2; i >= 0; i--){
 			// Using >= puts a new score that ties an older one ahead of it.
 			if(Stc.scoAryC[i + 1] >= Stc.scoAryC[i]){
-				string tmStrA = Stc.scoAryA[i + 1];
-				int tmStrB = Stc.scoAryB[i + 1];
-				int tmStrC = Stc.scoAryC[i + 1];
+				string tmText = Stc.scoAryA[i + 1];
+				int tmSeizon = Stc.scoAryB[i + 1];
+				int tmScore = Stc.scoAryC[i + 1];
 				Stc.scoAryA[i + 1] = Stc.scoAryA[i];
 				Stc.scoAryB[i + 1] = Stc.scoAryB[i];
 				Stc.scoAryC[i + 1] = Stc.scoAryC[i];
-				Stc.scoAryA[i] = tmStrA;
-				Stc.scoAryB[i] = tmStrB;
-				Stc.scoAryC[i] = tmStrC;
+				Stc.scoAryA[i] = tmText;
+				Stc.scoAryB[i] = tmSeizon;
+				Stc.scoAryC[i] = tmScore;
 			} else {
 				break;
 			}

@@ -4,16 +4,16 @@ public class ScoreMas : MonoBehaviour {
 	
 	public void MakeTotalScore () {
 		//細目を色々加算してみる
-		int num = (Stc.nowHour * 60 + Stc.nowMin) * Stc.scoreNumTime;
-		num += Stc.setoIki * Stc.scoreNumIki;
+		int score = (Stc.nowHour * 60 + Stc.nowMin) * Stc.scoreNumTime;
+		score += Stc.setoIki * Stc.scoreNumIki;
 		if(Stc.bonusSetoFlag || Stc.bonusKochoFlag){
-			num += Stc.scoreNumBonus;
+			score += Stc.scoreNumBonus;
 		}
-	Stc.nowScore = num;
+	Stc.nowScore = score;
 
 		// The cap assumes at most 779 minutes and 600 lives plus one bonus. Any score above it is
 		// cut down to it.
-		Stc.scoreStoper = 600 * Stc.scoreNumIki + 779 * Stc.scoreNumTime + Stc.scoreNumBonus;
+		Stc.scoreStoper = Stc.setoTotalCeil * Stc.scoreNumIki + 779 * Stc.scoreNumTime + Stc.scoreNumBonus;
 
 		if(Stc.nowScore > Stc.scoreStoper){
 			Stc.nowScore = Stc.scoreStoper;

@@ -153,15 +153,15 @@ public class SetoBoxNum : MonoBehaviour
 		//自由落下
 		int setoDownSide = UnityEngine.Random.Range(0, 2);
 
-		// Random.Range with ints excludes the upper bound, so y offset runs -1.0 to 1.0 and z -0.8
+		// Random.Range with ints excludes the upper bound, so x offset runs -1.0 to 1.0 and z -0.8
 		// to 0.8 in 0.1 steps.
-		int randY = UnityEngine.Random.Range(-10, 11);
-		float ranY = randY * 0.1f;
+		int randX = UnityEngine.Random.Range(-10, 11);
+		float ranX = randX * 0.1f;
 
 		int randZ = UnityEngine.Random.Range(-8, 9);
 		float ranZ = randZ * 0.1f;
 
-		Vector3 ranPos = new Vector3(ranY, 0f, ranZ);
+		Vector3 ranPos = new Vector3(ranX, 0f, ranZ);
 
 		// Yaw varies from -30 to 30 degrees.
 		int randRot = UnityEngine.Random.Range(-30, 31);

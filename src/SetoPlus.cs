@@ -33,14 +33,14 @@ public class SetoPlus : MonoBehaviour
 			setoStr = Stc.setoPlus.ToString();
 			// Negates the loss so text and group count are positive, e.g. -5 shows "-5" and 5
 			// figures.
-			int min = Stc.setoPlus * -1;
-			plusStr = min.ToString() + "人减少了";
+			int minusNum = Stc.setoPlus * -1;
+			plusStr = minusNum.ToString() + "人减少了";
             
 			numTextOut.effectColor = new Color(0.75f, 0.01f, 0.09f, 1f);
 			plusText.color = new Color(0.75f, 0.01f, 0.09f, 1f);
             
 			SetoGroupB.SetActive(true);
-			psgBCs.SetoActive(min);
+			psgBCs.SetoActive(minusNum);
 		} else {
 			setoStr = "+" + Stc.setoPlus.ToString();
 			plusStr =  Stc.setoPlus.ToString() + "人增加了";

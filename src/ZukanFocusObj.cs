@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class ZukanFocusObj : MonoBehaviour
 {
-	bool oneFlag1 = false;
-	bool oneFlag2 = false;
+	bool focusInFlag = false;
+	bool focusOutFlag = false;
 
-	float n1 = 53f;
-	float n2 = 0.95f;
+	float focusPosX = 53f;
+	float focusRange = 0.95f;
 
 	// Update is called once per frame
 	void Update()
@@ -18,25 +18,24 @@ public class ZukanFocusObj : MonoBehaviour
 
 		// Only an item whose x lies between 52.05 and 53.95 is focused; it spins 90 degrees per
 		// second.
-		if (n1 - n2 < transform.position.x && transform.position.x < n1 + n2) {
+		if (focusPosX - focusRange < transform.position.x && transform.position.x < focusPosX + focusRange) {
 		
 			transform.Rotate (0f, 360f * Time.deltaTime / 4f, 0f);
 
-			if (oneFlag1) {
+			if (focusInFlag) {
 				return;
 			}
 
-			// One-time setup each time an item enters the window; clearing oneFlag2 lets the exit
+			// One-time setup each time an item enters the window; clearing focusOutFlag lets the exit
 			// reset run once.
-			oneFlag1 = true;
-			oneFlag2 = false;
+			focusInFlag = true;
+			focusOutFlag = false;
 			transform.localScale = new Vector3 (1.5f, 1.5f, 1.5f);
 
 			string zStr = gameObject.name.Substring (0, 1);
 			// Characters 6 to 8 of the name hold the zero-based index, so "005" is shown as No.6.
 			int zZNoInt = int.Parse (gameObject.name.Substring (6, 3));
-			int zZNoInt2 = zZNoInt + 1;
-			string zStrNo = zZNoInt2.ToString ();
+			string zStrNo = (zZNoInt + 1).ToString ();
 
 			if (zStr == "S" && Stc.zukanModeKey == 2) {
 				ZukanRareScrollView.objNameSeto = "No." + zStrNo + " " + RareSetoObj.rareSetoNameAry[zZNoInt];
@@ -65,11 +64,11 @@ public class ZukanFocusObj : MonoBehaviour
 			return;
 		}
 
-		if (oneFlag2) {
+		if (focusOutFlag) {
 			return;
 		}
-		oneFlag1 = false;
-		oneFlag2 = true;
+		focusInFlag = false;
+		focusOutFlag = true;
 		transform.localScale = new Vector3 (1f, 1f, 1f);
 		// Restores the 200-degree yaw the carousel builds items with.
 		transform.localEulerAngles = new Vector3 (0f, 200f, 0f);

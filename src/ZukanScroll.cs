@@ -8,17 +8,17 @@ public class ZukanScroll: MonoBehaviour
 	float x;
 
 	public Transform pvTrs;
-	Vector3 pvMoveV3;
+	Vector3 pvStartV3;
 	public Transform pvTrs2;
-	Vector3 pvMoveV32;
+	Vector3 pvStartV32;
 	public static int rareKochoHintKey = 0;
 	public Text kochoHintText;
 	public GameObject hintBtn;
 
 	void Start()
 	{
-		pvMoveV3 = pvTrs.position;
-		pvMoveV32 = pvTrs2.position;
+		pvStartV3 = pvTrs.position;
+		pvStartV32 = pvTrs2.position;
 	}
 
 	void Update()
@@ -28,12 +28,12 @@ public class ZukanScroll: MonoBehaviour
 			if (Stc.zukanModeKey == 2) {
 				// x follows the scroll view's offset from its start position; at the start, x is
 				// 184.676 × 0.017 ≈ 3.14.
-				x = pvTrs.position.x - pvMoveV3.x + 184.676f;
+				x = pvTrs.position.x - pvStartV3.x + 184.676f;
 				x *= 0.017f;
 				transform.localPosition = new Vector3(x,transform.localPosition.y,transform.localPosition.z);
 
 			}else if(Stc.zukanModeKey == 3){
-				x = pvTrs2.position.x - pvMoveV32.x + 184.676f;
+				x = pvTrs2.position.x - pvStartV32.x + 184.676f;
 				x *= 0.017f;
 				transform.localPosition = new Vector3(x,transform.localPosition.y,transform.localPosition.z);
 
